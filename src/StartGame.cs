@@ -1,0 +1,68 @@
+using UnityEngine;
+
+public class StartGame : MonoBehaviour
+{
+    public CommandEXE commandEXE;
+
+    public GameObject transitionScreen;
+
+    GameObject pressSpaceScreen;
+    
+    bool startScreen = true;
+
+    void Start()
+    {
+        pressSpaceScreen = transform.FindChild("PressSpaceScreen").gameObject;
+
+        EnableStartScreen();
+    }
+
+    void EnableStartScreen()
+    {
+        startScreen = true;
+
+        gameObject.SetActive(true);
+    }
+
+    void DisableStartScreen()
+    {
+        startScreen = false;
+
+        gameObject.SetActive(false);
+
+        transitionScreen.SetActive(true);
+        // The transition screen fades out over the scene as play begins.
+        transitionScreen.GetComponent<AlphaDecrease>().StartAlphaDecrease();
+    }
+
+    void FixedUpdate()
+    {
+        // While the start screen is up, Space leaves it, and the prompt blinks between alpha 0 and
+        // 1 like the restart prompt.
+        if (startScreen)
+        {
+            if (Input.GetKeyDown(KeyCode.Space))
+            {
+                // Deactivating this object stops further FixedUpdate calls, but the rest of this
+                // step still runs.
+                DisableStartScreen();
+
+                commandEXE.ID = 0;
+            }
+
+            Color c = pressSpaceScreen.GetComponent<SpriteRenderer>().color;
+
+            if (c.a <= 0)
+            {
+                pressSpaceScreen.GetComponent<AlphaDecrease>().StopAlphaDecrease();
+                pressSpaceScreen.GetComponent<AlphaIncrease>().StartAlphaIncrease();
+            }
+
+            if (pressSpaceScreen.GetComponent<SpriteRenderer>().color.a >= 1)
+            {
+                pressSpaceScreen.GetComponent<AlphaIncrease>().StopAlphaIncrease();
+                pressSpaceScreen.GetComponent<AlphaDecrease>().StartAlphaDecrease();
+            }
+        }
+    }
+}
