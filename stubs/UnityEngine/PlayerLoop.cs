@@ -48,6 +48,7 @@ namespace UnityEngine
             fixedTimeAhead = 0;
             Time.Reset();
             Input.EndFrame();
+            Input.mousePosition = new Vector3(0, 0, 0);
             Physics2D.Reset();
         }
 

@@ -89,7 +89,6 @@ namespace UnityEngine
     /// </summary>
     public class Camera : Component
     {
-        public bool orthographic = true;
         public float orthographicSize = 5;
 
         /// <summary>
