@@ -107,10 +107,11 @@ public class Host
                 Vector3 position = renderer.transform.position;
                 string line = "sprite " + renderer.name + " at (" + Text(position.x) + ", " + Text(position.y) + ") alpha " + Text(renderer.color.a);
                 Animator animator = renderer.GetComponent<Animator>();
+                List<string> flags = animator == null ? new List<string>() : animator.GetParametersOn();
 
-                if (animator != null && animator.GetParametersOn().Count > 0)
+                if (flags.Count > 0)
                 {
-                    line += " [" + string.Join(", ", animator.GetParametersOn()) + "]";
+                    line += " [" + string.Join(", ", flags) + "]";
                 }
 
                 output.WriteLine(line);

@@ -113,7 +113,8 @@ public static class Scene
 
             if (characterName != "Maxwell")
             {
-                Circle(Make(characterName + "Target", null, 0, 0), 8, true);
+                Vector2 target = characterName == "Jordy" ? jordyLastPosition : deathPositions[characterName];
+                Circle(Make(characterName + "Target", null, target.x, target.y), 8, true);
             }
 
             if (characterName == "Maxwell")
@@ -155,12 +156,6 @@ public static class Scene
                 Picture(decorationChild, 8, 8, 1);
                 decorationChild.SetActive(false);
             }
-        }
-
-        GameObject.Find("JordyTarget").transform.position = jordyLastPosition;
-        foreach (string hostage in new string[] { "Aleph", "Zakary", "Oden", "Laurie", "Amelie" })
-        {
-            GameObject.Find(hostage + "Target").transform.position = deathPositions[hostage];
         }
 
         //Proxy, its true form and the two result screens, centred on the view

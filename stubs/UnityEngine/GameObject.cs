@@ -109,7 +109,7 @@ namespace UnityEngine
 
         public AudioSource audio
         {
-            get { return owner.GetComponent<AudioSource>(); }
+            get { return owner.audio; }
         }
 
         public T GetComponent<T>() where T : Component
