@@ -53,8 +53,8 @@ public class CommandEXE : MonoBehaviour {
 	private void Start()
 	{
 		// ID is public and no case handles -1, so the whole sequence stays idle until ID is set to
-		// 0 from outside this method. While it waits, the timer below stays at 0, so case 0 fires a
-		// second after ID becomes 0.
+		// 0 from outside this method. While it waits, the timer below keeps growing, so case 0 can
+		// fire on the first step after ID becomes 0.
 		ID = -1;
 
 		// Looked up once by object name, so scene objects must keep these exact names.
@@ -125,7 +125,7 @@ public class CommandEXE : MonoBehaviour {
 	{
 		//We increment until a certain value because commands might have long durations between each other
 		//Each command is identified by an ID, the following switch block runs the commands corresponding to those IDs
-		if (ID != -1) timeSinceLastCommand += Time.deltaTime;
+		timeSinceLastCommand += Time.deltaTime;
 
 		//Switch block where every case corresponds to a command
 		switch (ID) {
