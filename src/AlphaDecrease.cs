@@ -41,6 +41,7 @@ public class AlphaDecrease : MonoBehaviour {
                     alphaDecreaseOrder = false;
                 }
             }
+                bool childrenFaded = true;
                 for( int i = 0; i < transform.childCount; i++ )
 		{
             if (transform.GetChild(i).GetComponent<SpriteRenderer>())
@@ -48,16 +49,20 @@ public class AlphaDecrease : MonoBehaviour {
                     if (transform.GetChild(i).GetComponent<SpriteRenderer>().color.a > 0)
                      {
                           transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, transform.GetChild(i).GetComponent<SpriteRenderer>().color.a - alphaDecreaseRate * Time.deltaTime);
+                          childrenFaded = false;
                      }
                         else
                         {
                          transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
-                         // The first child sprite to reach zero ends the fade for this object and
-                         // every child.
-                         alphaDecreaseOrder = false;
                         }
                 }
                }
+                // A child sprite already at zero is only held there: the fade ends with this object's
+                // own sprite or, without one, once every child sprite is at zero.
+                if (childrenFaded && !GetComponent<SpriteRenderer>())
+                {
+                    alphaDecreaseOrder = false;
+                }
 	     	}
 	}
 }

@@ -42,6 +42,7 @@ public class AlphaIncrease : MonoBehaviour {
                     alphaIncreaseOrder = false;
                 }
             }
+                bool childrenShown = true;
                 for( int i = 0; i < transform.childCount; i++ )
 		        {
                     if (transform.GetChild(i).GetComponent<SpriteRenderer>())
@@ -49,16 +50,20 @@ public class AlphaIncrease : MonoBehaviour {
                             if (transform.GetChild(i).GetComponent<SpriteRenderer>().color.a < 1)
                              {
                                   transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, transform.GetChild(i).GetComponent<SpriteRenderer>().color.a + alphaIncreaseRate * Time.deltaTime);
+                                  childrenShown = false;
                              }
                                 else
                                 {
                                  transform.GetChild(i).GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 1);
-                                 // The first child sprite to reach full alpha ends the fade for
-                                 // this object and every child.
-                                 alphaIncreaseOrder = false;
                                 }
                         }
                     }	
+                // A child sprite already at full alpha is only held there: the fade ends with this
+                // object's own sprite or, without one, once every child sprite is at full alpha.
+                if (childrenShown && !GetComponent<SpriteRenderer>())
+                {
+                    alphaIncreaseOrder = false;
+                }
 			}
 		}
 }

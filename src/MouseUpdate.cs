@@ -10,12 +10,24 @@ public class MouseUpdate : MonoBehaviour
 
     Vector2 ratio = new Vector2(Screen.width / 200, Screen.height / 250);
 
+    // A click is only flagged for its own frame, so Update keeps it for the next physics step,
+    // which reads it once. A click while time stands still is not kept.
+    bool mouseClicked;
+
 	void Start () 
     {
         // The crosshair starts fully transparent, and AlphaIncrease fades it in once a target is
         // hovered.
         crosshair.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);    
 	}
+
+    void Update()
+    {
+        if (Input.GetMouseButtonDown(0) && Time.timeScale > 0)
+        {
+            mouseClicked = true;
+        }
+    }
 
     void FixedUpdate()
     {
@@ -38,12 +50,14 @@ public class MouseUpdate : MonoBehaviour
             GetComponent<CircleCollider2D>().center = new Vector2(Input.mousePosition.x / ratio.x, Input.mousePosition.y / ratio.y);
         }
 
-        // A click shoots only while a hostage is hovered. "Nothing" is what AimAtNothing sets when
-        // no target overlaps.
-        if (transform.parent.GetComponent<Shooting>().playerIsAiming && transform.parent.GetComponent<Shooting>().activeHostage != "Nothing" && Input.GetMouseButtonDown(0))
+        // A click shoots only while a hostage is hovered and no decision is made yet. "Nothing" is
+        // what AimAtNothing sets when no target overlaps.
+        if (transform.parent.GetComponent<Shooting>().playerIsAiming && !transform.parent.GetComponent<Shooting>().playerMadeDecision && transform.parent.GetComponent<Shooting>().activeHostage != "Nothing" && mouseClicked)
         {
             transform.parent.GetComponent<Shooting>().ShootActiveHostage();
         }
+
+        mouseClicked = false;
     }
 
     /// <summary>

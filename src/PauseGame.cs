@@ -52,9 +52,9 @@ public class PauseGame : MonoBehaviour
 
     void OnApplicationFocus(bool insideWindow)
     {
-        // Focus loss pauses only during play: not on the start screen or restart screen, and not
-        // after the game has ended.
-        if (!insideWindow && !startScreen.activeSelf &! restartScreen.GetComponent<SpriteRenderer>().enabled &! commandEXE.gameEnded)
+        // Focus loss pauses only during play and when not paused already: not on the start screen
+        // or restart screen, and not after the game has ended.
+        if (!insideWindow && !isPaused && !startScreen.activeSelf &! restartScreen.GetComponent<SpriteRenderer>().enabled &! commandEXE.gameEnded)
         {
             Pause();
         }

@@ -37,7 +37,7 @@ public class RestartGame : MonoBehaviour
         pressRScreen.GetComponent<SpriteRenderer>().enabled = false;
     }
 	
-	void FixedUpdate() 
+	void Update() 
 	{
 		// While the screen is shown, the prompt blinks: its alpha fades down to 0, then up to 1,
 		// switching direction at each end.

@@ -35,7 +35,7 @@ public class StartGame : MonoBehaviour
         transitionScreen.GetComponent<AlphaDecrease>().StartAlphaDecrease();
     }
 
-    void FixedUpdate()
+    void Update()
     {
         // While the start screen is up, Space leaves it, and the prompt blinks between alpha 0 and
         // 1 like the restart prompt.
@@ -43,8 +43,8 @@ public class StartGame : MonoBehaviour
         {
             if (Input.GetKeyDown(KeyCode.Space))
             {
-                // Deactivating this object stops further FixedUpdate calls, but the rest of this
-                // step still runs.
+                // Deactivating this object stops further Update calls, but the rest of this
+                // frame's call still runs.
                 DisableStartScreen();
 
                 commandEXE.ID = 0;

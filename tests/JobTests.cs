@@ -31,8 +31,9 @@ public class JobTests
         Assert.Equal(1, Time.timeScale);
         Assert.NotNull(GameObject.Find("StartScreen"));
 
-        //The timer counts from the level's start, so after this wait the music starts on the first step
-        game.Run("key Space", "wait 0.1");
+        //The timer counts from the level's start, so after this wait the music starts on the first step.
+        //In slow motion Space falls on a frame with no physics step, and still counts
+        game.Run("factor 0.5", "wait 0.02", "key Space", "factor 1", "wait 0.1");
         AudioSource music = Session.Find<AudioSource>("Background");
         Assert.Null(GameObject.Find("StartScreen"));
         Assert.True(Session.Command.ID > 0);
@@ -86,13 +87,17 @@ public class JobTests
         Assert.True(Session.Find<Animator>("Maxwell").GetBool("isAimingAtAleph"));
         Assert.Empty(GUI.drawnBoxes);
 
-        game.Run("mouse 400 900", "wait 2", "click", "wait 9");
+        //A click while paused, or on no one, is no shot
+        game.Run("key P", "click", "key P", "mouse 400 900", "wait 2", "click", "wait 9");
         Assert.Equal(new Vector2(100, 230), (Vector2)crosshair.transform.position);
         Assert.Equal(0, crosshair.GetComponent<SpriteRenderer>().color.a);
         Assert.Equal("Nothing", Session.Shooting.activeHostage);
         Assert.False(Session.Shooting.playerMadeDecision);
 
-        game.Run(Session.MouseOver("Aleph"), "wait 1", "click", "wait 6.9");
+        //In slow motion the click falls on a frame with no physics step; a second click is no second shot
+        game.Run(Session.MouseOver("Aleph"), "wait 1", "factor 0.5", "wait 0.02", "click", "factor 1", "wait 0.02");
+        Assert.True(Session.Shooting.playerMadeDecision);
+        game.Run("click", "wait 6.9");
         AudioSource shot = Session.Find<AudioSource>("Maxwell");
         Assert.False(shot.isPlaying);
         game.Run("wait 0.2");
@@ -203,6 +208,11 @@ public class JobTests
         game.Run("focus on", "wait 1");
         Assert.Equal(1, Time.timeScale);
         Assert.False(Session.Find<SpriteRenderer>("PauseScreen").enabled);
+
+        //Focus lost while paused by the key: coming back resumes the music too
+        game.Run("key P", "focus off", "focus on", "wait 0.1");
+        Assert.Equal(1, Time.timeScale);
+        Assert.True(music.isPlaying);
     }
 
     [Fact]
@@ -221,7 +231,8 @@ public class JobTests
         }
         Assert.True(lowest <= 0.02f && highest >= 0.98f);
 
-        game.Run("key R", "wait 0.1");
+        //In slow motion R falls on a frame with no physics step, and still counts
+        game.Run("factor 0.5", "wait 0.02", "key R", "wait 0.1");
         Assert.Equal(-1, Session.Command.ID);
         Assert.NotNull(GameObject.Find("StartScreen"));
         Assert.Null(GameObject.Find("ProxyWon"));

@@ -86,7 +86,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void FadesArePinnedAtTheirEndAndTheFirstChildToArriveStopsThem()
+    public void FadesArePinnedAtTheirEndAndAChildAlreadyThereStopsNoOther()
     {
         Session game = Scene();
         SpriteRenderer aleph = Session.Find<SpriteRenderer>("Aleph");
@@ -104,18 +104,20 @@ public class RuleTests
         Assert.Equal(0, ceiling.color.a);
         Assert.False(Session.Find<AlphaDecrease>("Ceiling").isDecreasing());
 
-        //The door has no sprite of its own: its parts fade, and the first one at 0 ends it
-        Session.Find<SpriteRenderer>("DoorPart1").color = new Color(1, 1, 1, 0.1f);
+        //The door has no sprite of its own: a part already at 0 stays there, the other fades on, and the last ends it
+        Session.Find<SpriteRenderer>("DoorPart1").color = new Color(1, 1, 1, 0);
         Session.Find<AlphaDecrease>("Door").StartAlphaDecrease();
-        game.Run("wait 1");
+        game.Run("wait 1.1");
         Assert.Equal(0, Session.Find<SpriteRenderer>("DoorPart1").color.a);
-        Assert.InRange(Session.Find<SpriteRenderer>("DoorPart2").color.a, 0.85f, 0.95f);
+        Assert.Equal(0, Session.Find<SpriteRenderer>("DoorPart2").color.a);
+        Assert.False(Session.Find<AlphaDecrease>("Door").isDecreasing());
 
-        Session.Find<SpriteRenderer>("PressRScreen").color = new Color(1, 1, 1, 0.9f);
+        //A prompt already at full alpha holds the restart screen back no more
+        Session.Find<SpriteRenderer>("PressRScreen").color = new Color(1, 1, 1, 1);
         Session.Find<AlphaIncrease>("RestartScreen").StartAlphaIncrease();
-        game.Run("wait 1");
+        game.Run("wait 1.1");
         Assert.Equal(1, Session.Find<SpriteRenderer>("PressRScreen").color.a);
-        Assert.InRange(Session.Find<SpriteRenderer>("RestartScreen").color.a, 0.05f, 0.15f);
+        Assert.Equal(1, Session.Find<SpriteRenderer>("RestartScreen").color.a);
     }
 
     [Fact]
