@@ -43,7 +43,7 @@ public class DialogueEXE : MonoBehaviour {
 		int wordNumber = 1;
 
 		//Counting words
-		for(i = 0; i < speech.ToCharArray().Length; i++)
+		for(i = 0; i < speech.Length; i++)
 		{
 			if(speech[i] == ' ')
 			{
@@ -78,7 +78,7 @@ public class DialogueEXE : MonoBehaviour {
 
 		//Calculating default position
 
-		Vector3 UI_pos = Camera.main.WorldToScreenPoint(new Vector3((float)targetGO.GetComponent<Transform>().position.x-messageSize.x/4,targetGO.GetComponent<Transform>().position.y+targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2+messageSize.y/2+5,0));
+		Vector3 UI_pos = Camera.main.WorldToScreenPoint(new Vector3(targetGO.GetComponent<Transform>().position.x-messageSize.x/4,targetGO.GetComponent<Transform>().position.y+targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2+messageSize.y/2+5,0));
 		
 		//Correcting gui position
 		UI_pos.y = Screen.height-UI_pos.y;
@@ -193,7 +193,7 @@ public class DialogueEXE : MonoBehaviour {
 		int wordNumber = 1;
 		
 		//Counting words
-		for(i = 0; i < speech.ToCharArray().Length; i++)
+		for(i = 0; i < speech.Length; i++)
 		{
 			if(speech[i] == ' ')
 			{
@@ -225,7 +225,7 @@ public class DialogueEXE : MonoBehaviour {
 
 		//Calculating default position
 		
-		Vector3 UI_pos = Camera.main.WorldToScreenPoint(new Vector3((float)proxyCamera.GetComponent<Transform>().position.x-messageSize.x/4,proxyCamera.GetComponent<Transform>().position.y+proxyCamera.GetComponent<SpriteRenderer>().sprite.rect.height/2+messageSize.y/2+5+dialogueVerticalOffset,0));
+		Vector3 UI_pos = Camera.main.WorldToScreenPoint(new Vector3(proxyCamera.GetComponent<Transform>().position.x-messageSize.x/4,proxyCamera.GetComponent<Transform>().position.y+proxyCamera.GetComponent<SpriteRenderer>().sprite.rect.height/2+messageSize.y/2+5+dialogueVerticalOffset,0));
 		
 		//Correcting gui position
 		UI_pos.y = Screen.height-UI_pos.y;
@@ -303,7 +303,7 @@ public class DialogueEXE : MonoBehaviour {
 		for (i = 0; i < dialogueOrder.Count; i++) {
 
 			//Creating position variable
-			Vector3 UI_pos = Camera.main.WorldToScreenPoint(new Vector3((float)dialogueOrder[i].targetGO.GetComponent<Transform>().position.x-dialogueOrder[i].rect.width/4,dialogueOrder[i].targetGO.GetComponent<Transform>().position.y+dialogueOrder[i].targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2+dialogueOrder[i].rect.height/2+5+dialogueOrder[i].dialogueVerticalOffset,0));
+			Vector3 UI_pos = Camera.main.WorldToScreenPoint(new Vector3(dialogueOrder[i].targetGO.GetComponent<Transform>().position.x-dialogueOrder[i].rect.width/4,dialogueOrder[i].targetGO.GetComponent<Transform>().position.y+dialogueOrder[i].targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2+dialogueOrder[i].rect.height/2+5+dialogueOrder[i].dialogueVerticalOffset,0));
 
 			//Correcting gui position
 			UI_pos.y = Screen.height-UI_pos.y;
@@ -323,11 +323,11 @@ public class DialogueEXE : MonoBehaviour {
 				// The Proxy decoration sits 6 below the sprite top, other speakers 1 above it.
 				if(dialogueOrder[i].targetGO.name == "Proxy"){
 
-					decorationPosition = new Vector2((float)dialogueOrder[i].targetGO.GetComponent<Transform>().position.x, dialogueOrder[i].targetGO.GetComponent<Transform>().position.y+(dialogueOrder[i].targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2)-6+dialogueOrder[i].dialogueVerticalOffset);
+					decorationPosition = new Vector2(dialogueOrder[i].targetGO.GetComponent<Transform>().position.x, dialogueOrder[i].targetGO.GetComponent<Transform>().position.y+(dialogueOrder[i].targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2)-6+dialogueOrder[i].dialogueVerticalOffset);
 
 				}else{
 
-					decorationPosition = new Vector2((float)dialogueOrder[i].targetGO.GetComponent<Transform>().position.x, dialogueOrder[i].targetGO.GetComponent<Transform>().position.y+(dialogueOrder[i].targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2)+1+dialogueOrder[i].dialogueVerticalOffset);
+					decorationPosition = new Vector2(dialogueOrder[i].targetGO.GetComponent<Transform>().position.x, dialogueOrder[i].targetGO.GetComponent<Transform>().position.y+(dialogueOrder[i].targetGO.GetComponent<SpriteRenderer>().sprite.rect.height/2)+1+dialogueOrder[i].dialogueVerticalOffset);
 
 				}
 
