@@ -51,9 +51,7 @@ public class RestartGame : MonoBehaviour
                 DisableRestartScreen();
             }       
 
-            Color c = pressRScreen.GetComponent<SpriteRenderer>().color;
-
-            if (c.a <= 0)
+            if (pressRScreen.GetComponent<SpriteRenderer>().color.a <= 0)
             {
                 pressRScreen.GetComponent<AlphaDecrease>().StopAlphaDecrease();
                 pressRScreen.GetComponent<AlphaIncrease>().StartAlphaIncrease();                

@@ -50,9 +50,7 @@ public class StartGame : MonoBehaviour
                 commandEXE.ID = 0;
             }
 
-            Color c = pressSpaceScreen.GetComponent<SpriteRenderer>().color;
-
-            if (c.a <= 0)
+            if (pressSpaceScreen.GetComponent<SpriteRenderer>().color.a <= 0)
             {
                 pressSpaceScreen.GetComponent<AlphaDecrease>().StopAlphaDecrease();
                 pressSpaceScreen.GetComponent<AlphaIncrease>().StartAlphaIncrease();
