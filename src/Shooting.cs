@@ -149,7 +149,7 @@ public class Shooting : MonoBehaviour
     {
         // Removes the first dialogue once the crosshair is fully faded in, as long as no decision
         // has been made.
-        if (crosshair.GetComponent<SpriteRenderer>().color.a == 1 && GameObject.Find("Systems").GetComponent<DialogueEXE>().GetDialogueNumber() == 1 && !GetComponent<Shooting>().playerMadeDecision)
+        if (crosshair.GetComponent<SpriteRenderer>().color.a == 1 && GameObject.Find("Systems").GetComponent<DialogueEXE>().GetDialogueNumber() == 1 && !playerMadeDecision)
         {
             GameObject.Find("Systems").GetComponent<DialogueEXE>().DestroyDialogue(-1);
         }
