@@ -54,7 +54,7 @@ public class PauseGame : MonoBehaviour
     {
         // Focus loss pauses only during play and when not paused already: not on the start screen
         // or restart screen, and not after the game has ended.
-        if (!insideWindow && !isPaused && !startScreen.activeSelf &! restartScreen.GetComponent<SpriteRenderer>().enabled &! commandEXE.gameEnded)
+        if (!insideWindow && !isPaused && !startScreen.activeSelf && !restartScreen.GetComponent<SpriteRenderer>().enabled && !commandEXE.gameEnded)
         {
             Pause();
         }
